@@ -27,7 +27,8 @@ namespace Elric.Engine {
 			base.OnLoad(e);
 			InitialiseComponents();
 			foreach (Component component in components) {
-				Logger.Log("Initialising " + component);
+				if (Logger.LogLevel > Logger.Level.None)
+					Console.WriteLine("Initialising " + component);
 				component.Initialise(this);
 			}
 			Timer timer = new Timer { Interval = 16 };
@@ -50,10 +51,5 @@ namespace Elric.Engine {
 		public enum Level { None, Info }
 
 		public static Level LogLevel = Level.Info;
-
-		public static void Log(string message) {
-			if (LogLevel >= Level.Info)
-				Console.WriteLine(message);
-		}
 	}
 }

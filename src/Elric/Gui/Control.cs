@@ -46,8 +46,7 @@ namespace Elric.Gui {
 					g.FillRectangle(brush, bounds);
 			if (Image != null)
 				g.DrawImage(Image, bounds);
-			using (Brush brush = new SolidBrush(Skin.Text))
-				g.DrawString(Text, SystemFonts.DefaultFont, brush, bounds);
+			g.DrawString(Text, SystemFonts.DefaultFont, Skin.Text, bounds);
 		}
 	}
 
@@ -107,12 +106,13 @@ namespace Elric.Gui {
 	public class Skin {
 		public enum Preset { Elric, ElricRed, RedForce }
 
-		public Color From, To, Text;
+		public Color From, To;
+		public Brush Text;
 
 		public static Skin GetPreset(Preset preset) {
 			if (preset == Preset.RedForce)
-				return new Skin { From = Color.DarkRed, To = Color.Red, Text = Color.White };
-			return new Skin { From = Color.Navy, To = Color.SteelBlue, Text = preset == Preset.Elric ? Color.White : Color.Red };
+				return new Skin { From = Color.DarkRed, To = Color.Red, Text = Brushes.White };
+			return new Skin { From = Color.Navy, To = Color.SteelBlue, Text = preset == Preset.Elric ? Brushes.White : Brushes.Red };
 		}
 	}
 
