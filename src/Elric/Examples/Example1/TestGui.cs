@@ -10,7 +10,7 @@ namespace Elric.Examples.Example1 {
 		private Button button3;
 		private TickBox tick;
 
-		public override void Initialise(Elric.Engine.GameEngineBase elricEngine) {
+		public override void Initialise(GameEngineBase elricEngine) {
 			// Child windows
 			TestWindow newChild = new TestWindow();
 			newChild.CreateControl();
@@ -67,10 +67,10 @@ namespace Elric.Examples.Example1 {
 			checkboxText.Skin = Skin.GetPreset(Skin.Preset.ElricRed);
 			checkboxText.CreateControl();
 
-			Create export = new Create();
-			export.TitleBar(mainWindow).CreateControl();
-			export.DragBox(mainWindow).CreateControl();
-			CloseBox cb = export.CloseButton(mainWindow);
+			Create create = new Create();
+			create.TitleBar(mainWindow).CreateControl();
+			create.DragBox(mainWindow).CreateControl();
+			CloseBox cb = create.CloseButton(mainWindow);
 			cb.Click += new EventHandler<GuiEventArgs>(cb_Click);
 			cb.CreateControl();
 
@@ -82,10 +82,10 @@ namespace Elric.Examples.Example1 {
 			redWindow.Skin = Skin.GetPreset(Skin.Preset.RedForce);
 			redWindow.CreateControl();
 
-			DragBox rt = new DragBox();
-			rt.Parent = redWindow;
-			rt.Size = redWindow.Size;
-			rt.CreateControl();
+			DragBox redDragBox = new DragBox();
+			redDragBox.Parent = redWindow;
+			redDragBox.Size = redWindow.Size;
+			redDragBox.CreateControl();
 		}
 		void cb_Click(Object sender, GuiEventArgs e) {
 			return;

@@ -6,7 +6,7 @@ namespace Elric.Examples.Example1 {
 	///  The window test.
 	/// </summary>
 	public class TestWindow:Window {
-		public TestWindow() : base() {
+		public TestWindow() {
 			this.Location = new Point(100, 50);
 			this.Size = new Size(200, 100);
 		}
